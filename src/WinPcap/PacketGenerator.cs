@@ -228,7 +228,7 @@ namespace PacketGenerator
 									timeRatio = 1;	//ms
 									parm = parm.Substring(0, parm.Length-2);
 								}
-								RepeatGapValue = int.Parse(parm) * timeRatio;
+								RepeatGapValue = checked(int.Parse(parm) * timeRatio);
 							}
 							catch { return false; }
 							if(!(0 <= RepeatGapValue && RepeatGapValue <= 3600000))	// 0s~1h
@@ -276,7 +276,7 @@ namespace PacketGenerator
 								if(2<parm.Length && parm.Substring(parm.Length-2)=="ms")
 								{	//ms指定
 									parm = parm.Substring(0, parm.Length-2);
-									PacketGapValue = int.Parse(parm) * 1000;
+									PacketGapValue = checked(int.Parse(parm) * 1000);
 								}
 								else if(2<parm.Length && parm.Substring(parm.Length-2)=="us")
 								{	//us指定
@@ -295,10 +295,7 @@ namespace PacketGenerator
 								}
 								else
 								{	//秒指定
-									// The seconds multiply overflows silently, since this code is
-									// not checked. A large value can wrap to a number that passes
-									// or fails the range check by chance.
-									PacketGapValue = int.Parse(parm) * 1000000;
+									PacketGapValue = checked(int.Parse(parm) * 1000000);
 								}
 							}
 							catch { return false; }
