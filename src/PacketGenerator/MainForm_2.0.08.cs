@@ -22,11 +22,11 @@ namespace PacketGenerator {
 			for ( int ix = 0; ix < List.Length; ix++ ) {
 				comboBox_Interface.Items.Add( List[ix].Description );
 			}
+			numericUpDown_RepeatCounter.Maximum = 10000;
 			// The interface list must be filled before GetParameters, because it looks up the
 			// interface name in List.
 			GetParameters();
 			radioButton_RepeatTypeSpecified.Text = "指定回数　（1～10000回）";
-			numericUpDown_RepeatCounter.Maximum = 10000;
 			
 			// With AutoStart, sending runs modally through buttonStart_Click and the form closes
 			// when it returns, so the main window is never used interactively.
