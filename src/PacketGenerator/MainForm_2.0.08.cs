@@ -215,11 +215,16 @@ namespace PacketGenerator {
 			if ( form.GenForm_PrepareLoad() == true ) {
 				// The main form is hidden from the taskbar while the modal send dialog runs, and
 				// restored afterwards. The send dialog is shown only when GenForm_PrepareLoad
-				// succeeds.
+				// succeeds. With AutoStart the main window is still loading, and ShowInTaskbar,
+				// which recreates its handle, is left alone (under Mono it hangs there).
 				this.WindowState = FormWindowState.Minimized;
-				this.ShowInTaskbar = false;
+				if ( Parameter.AutoStart == false ) {
+					this.ShowInTaskbar = false;
+				}
 				form.ShowDialog();
-				this.ShowInTaskbar = true;
+				if ( Parameter.AutoStart == false ) {
+					this.ShowInTaskbar = true;
+				}
 				this.WindowState = FormWindowState.Normal;
 			}
 		}
