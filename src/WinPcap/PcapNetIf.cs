@@ -26,10 +26,11 @@ namespace WinPcap
 				return false;
 			for(pcap_if *d = alldevs; d != null; d = d->next)
 			{
+				PcapNetIf netIf = new PcapNetIf();
+				netIf.Name = Marshal.PtrToStringAnsi((IntPtr)d->name);
+				netIf.Description = (d->description == null) ? netIf.Name : Marshal.PtrToStringAnsi((IntPtr)d->description);
 				Array.Resize(ref List, List.Length+1);
-				List[List.Length-1] = new PcapNetIf();
-				List[List.Length-1].Name = Marshal.PtrToStringAnsi((IntPtr)d->name);
-				List[List.Length-1].Description = (d->description == null) ? List[List.Length-1].Name : Marshal.PtrToStringAnsi((IntPtr)d->description);
+				List[List.Length-1] = netIf;
 			}
 			pcap_freealldevs(alldevs);
 			return true;
