@@ -32,11 +32,13 @@ public class WindowTests
 		}
 	}
 
-	[Fact]
-	public void MainForm_ShowsCommandLine()
+	[Theory]
+	[InlineData("-g 500ms -t 10ms", 500, "ミリ秒", 10, "ミリ秒")]
+	[InlineData("-g 15500ms -t 10001us", 15500, "ミリ秒", 10001, "マイクロ秒")]	// 10000 を超える値
+	public void MainForm_ShowsCommandLine(string gaps, int repeatGap, string repeatUnit, int packetGap, string packetUnit)
 	{
 		ClassParameter p = new ClassParameter();
-		Assert.True(p.SetOpt("-i lo -n 500 -g 500ms -t 10ms x.pcap".Split(' ')));
+		Assert.True(p.SetOpt(("-i lo -n 500 " + gaps + " x.pcap").Split(' ')));
 		using (MainForm form = new MainForm(p))
 		{
 			form.Show();
@@ -45,10 +47,10 @@ public class WindowTests
 			Assert.Contains(MainForm.List, netIf => netIf.Name == "lo" && netIf.Description == iface.Text);
 			Assert.Equal("x.pcap", Find<TextBox>(form, "textBox_Filename").Text);
 			Assert.Equal(500, Find<NumericUpDown>(form, "numericUpDown_RepeatCounter").Value);
-			Assert.Equal(500, Find<NumericUpDown>(form, "numericUpDown_RepeatGap").Value);
-			Assert.Equal("ミリ秒", Find<ComboBox>(form, "comboBox_RepeatGapUnit").SelectedItem);
-			Assert.Equal(10, Find<NumericUpDown>(form, "numericUpDown_PacketGap").Value);
-			Assert.Equal("ミリ秒", Find<ComboBox>(form, "comboBox_PacketGapUnit").SelectedItem);
+			Assert.Equal(repeatGap, Find<NumericUpDown>(form, "numericUpDown_RepeatGap").Value);
+			Assert.Equal(repeatUnit, Find<ComboBox>(form, "comboBox_RepeatGapUnit").SelectedItem);
+			Assert.Equal(packetGap, Find<NumericUpDown>(form, "numericUpDown_PacketGap").Value);
+			Assert.Equal(packetUnit, Find<ComboBox>(form, "comboBox_PacketGapUnit").SelectedItem);
 			form.Close();
 		}
 	}

@@ -70,15 +70,17 @@ namespace PacketGenerator {
 				// The repeat gap is held in milliseconds. Whole seconds are shown in the seconds
 				// unit, and anything else is shown in milliseconds.
 				if( Parameter.RepeatGapValue % 1000 == 0 ) {
-					// The value is set before the maximum changes. A value above the control's
-					// current maximum would make NumericUpDown throw.
-					numericUpDown_RepeatGap.Value = Parameter.RepeatGapValue / 1000;
+					// The maximum is set before the value. A value above the control's current
+					// maximum would make NumericUpDown throw.
 					numericUpDown_RepeatGap.Maximum = 3600;
+					numericUpDown_RepeatGap.Value = Parameter.RepeatGapValue / 1000;
 					comboBox_RepeatGapUnit.SelectedItem = "秒";
 				} else {
-					numericUpDown_RepeatGap.Maximum = 10000;
-					numericUpDown_RepeatGap.Value = Parameter.RepeatGapValue;
+					// The command line takes up to 3600 s in milliseconds, so a larger value raises
+					// the maximum of 10000 to fit, after the unit's own handler has set it.
 					comboBox_RepeatGapUnit.SelectedItem = "ミリ秒";
+					numericUpDown_RepeatGap.Maximum = Math.Max( 10000, Parameter.RepeatGapValue );
+					numericUpDown_RepeatGap.Value = Parameter.RepeatGapValue;
 				}
 				break;
 			case ClassParameter.GapType.FollowPG:
@@ -102,17 +104,17 @@ namespace PacketGenerator {
 				// value round-trips through SetParameters. For example, 3000000 µs shows as 3
 				// seconds and 1500 µs shows as 1500 microseconds.
 				if( Parameter.PacketGapValue % 1000000 == 0 ) {
-					numericUpDown_PacketGap.Value = Parameter.PacketGapValue / 1000000;
 					numericUpDown_PacketGap.Maximum = 1800;
+					numericUpDown_PacketGap.Value = Parameter.PacketGapValue / 1000000;
 					comboBox_PacketGapUnit.SelectedItem = "秒";
 				} else if ( Parameter.PacketGapValue % 1000 == 0 ){
-					numericUpDown_PacketGap.Maximum = 10000;
-					numericUpDown_PacketGap.Value = Parameter.PacketGapValue / 1000;
 					comboBox_PacketGapUnit.SelectedItem = "ミリ秒";
+					numericUpDown_PacketGap.Maximum = Math.Max( 10000, Parameter.PacketGapValue / 1000 );
+					numericUpDown_PacketGap.Value = Parameter.PacketGapValue / 1000;
 				} else {
-					numericUpDown_PacketGap.Maximum = 10000;
-					numericUpDown_PacketGap.Value = Parameter.PacketGapValue;
 					comboBox_PacketGapUnit.SelectedItem = "マイクロ秒";
+					numericUpDown_PacketGap.Maximum = Math.Max( 10000, Parameter.PacketGapValue );
+					numericUpDown_PacketGap.Value = Parameter.PacketGapValue;
 				}
 				break;
 			case ClassParameter.GapType.SpecifiedPPS:
