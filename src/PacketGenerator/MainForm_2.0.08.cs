@@ -277,9 +277,9 @@ namespace PacketGenerator {
 				Parameter.RepeatGapType = ClassParameter.GapType.Asap;
 			} else if ( radioButton_RepeatGapFollowPG.Checked == true ) {
 				// Follow-packet-gap mode derives the repeat gap from the packet gap in
-				// microseconds. Below 900 µs the derived value would round to 0 ms, so ASAP is
+				// microseconds. Below 1000 µs the derived value would truncate to 0 ms, so ASAP is
 				// used instead. For example, a packet gap of 2500 µs gives a repeat gap of 2 ms.
-				if ( Parameter.PacketGapType == ClassParameter.GapType.Asap || Parameter.PacketGapType == ClassParameter.GapType.RealTime || Parameter.PacketGapValue < 900 ) {
+				if ( Parameter.PacketGapType == ClassParameter.GapType.Asap || Parameter.PacketGapType == ClassParameter.GapType.RealTime || Parameter.PacketGapValue < 1000 ) {
 					Parameter.RepeatGapType = ClassParameter.GapType.Asap;
 				} else {
 					Parameter.RepeatGapType = ClassParameter.GapType.SpecifiedGap;
