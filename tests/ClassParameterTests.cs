@@ -15,6 +15,7 @@ public class ClassParameterTests
 	[InlineData("-L", "（出力インタフェースを指定してください）||1|FollowPG:0|Asap:0:1|L")]
 	[InlineData("-i lo -n 500 -g 500ms -t 10ms x.pcap", "lo|x.pcap|500|SpecifiedGap:500|SpecifiedGap:10000:1|")]
 	[InlineData("-n5 -g 2 -r f.pcap -i eth9 -a", "eth9|f.pcap|5|SpecifiedGap:2000|RealTime:0:1|a")]
+	[InlineData("-a -i lo f", "lo|f|1|FollowPG:0|Asap:0:1|a")]
 	[InlineData("-t 1800 f", "（出力インタフェースを指定してください）|f|1|FollowPG:0|SpecifiedGap:1800000000:1|")]
 	[InlineData("-t 7us f", "（出力インタフェースを指定してください）|f|1|FollowPG:0|SpecifiedGap:7:1|")]
 	[InlineData("-t 3pps f", "（出力インタフェースを指定してください）|f|1|FollowPG:0|SpecifiedPPS:333333:3|")]
@@ -42,7 +43,7 @@ public class ClassParameterTests
 	[InlineData("-t 5000 f")]		// 桁あふれ
 	[InlineData("-g 4294968 f")]
 	[InlineData("-t 4294968ms f")]
-	[InlineData("-a f")]			// -a がファイル名の前
+	[InlineData("-i lo -a")]		// -a でファイル名がない
 	[InlineData("-x f")]			// 知らないオプション
 	[InlineData("f g")]
 	public void SetOpt_RefusesCommandLine(string line)

@@ -20,7 +20,7 @@ namespace InfoWindow {
 					"  -g 間隔：くり返し間GAP（N：秒、Nms：ミリ秒。0～3600秒）\r\n" +
 					"  -r：Packet間GAPをCaptureデータのタイムスタンプに従う\r\n" +
 					"  -t 間隔：Packet間GAP（N：秒、Nms：ミリ秒、Nus：マイクロ秒、Npps：毎秒パケット数。0～30分）\r\n" +
-					"  -a：すぐに送信を開始する（キャプチャファイルと -i の後に指定する）\r\n";
+					"  -a：すぐに送信を開始する（キャプチャファイルと -i も指定する）\r\n";
 			} else {
 				WinPcap.PcapNetIf[] List = null;
 				this.Text = "PacketGenerator インタフェース一覧";

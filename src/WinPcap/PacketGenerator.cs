@@ -351,14 +351,13 @@ namespace PacketGenerator
 					}
 					break;
 				}
-				// This check runs after every token, so with -a both the interface and the file
-				// must already be set at that point. Interface starts as a non-null placeholder,
-				// which means only the filename can fail here.
-				if(AutoStart)
-				{
-					if(Interface == null || Filename == null)
-						return false;
-				}
+			}
+			// This check runs once all tokens are read, so -a may come anywhere. With -a both -i
+			// and the file must be given, since Interface starts as a non-null placeholder.
+			if(AutoStart)
+			{
+				if(checkI == false || Filename == null)
+					return false;
 			}
 			return true;
 		}
