@@ -431,10 +431,9 @@ namespace PacketGenerator
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			ClassParameter clo = new ClassParameter();
-			bool flag = clo.SetOpt(args);
 
 			// A parse failure shows the usage window even when -L was also given.
-			if(flag == false)
+			if(clo.SetOpt(args) == false)
 				Application.Run(new InfoWindow.InfoForm(InfoWindow.Type.Usage));
 			else if(clo.IfListView == true)
 				Application.Run(new InfoWindow.InfoForm(InfoWindow.Type.IfList));
